@@ -224,6 +224,54 @@ namespace IMAGETHUMBNAILCPLib {
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void AboutBox();
+
+        // ImageThumbnailCP.OnDropFiles
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_OnDropFilesEventHandler OnDropFiles;
+
+        // ImageThumbnailCP.KeyDown
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_KeyDownEventHandler KeyDown;
+
+        // ImageThumbnailCP.KeyUp
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_KeyUpEventHandler KeyUp;
+
+        // ImageThumbnailCP.ThumbnailVScroll
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_ThumbnailVScrollEventHandler ThumbnailVScroll;
+
+        // ImageThumbnailCP.ThumbnailHScroll
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_ThumbnailHScrollEventHandler ThumbnailHScroll;
+
+        // ImageThumbnailCP.Click
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_ClickEventHandler Click;
+
+        // ImageThumbnailCP.DblClick
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_DblClickEventHandler DblClick;
+
+        // ImageThumbnailCP.RightClick
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_RightClickEventHandler RightClick;
+
+        // ImageThumbnailCP.ThumbnailClick
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_ThumbnailClickEventHandler ThumbnailClick;
+
+        // ImageThumbnailCP.RightPress
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_RightPressEventHandler RightPress;
+
+        // ImageThumbnailCP.LeftPress
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_LeftPressEventHandler LeftPress;
+
+        // ImageThumbnailCP.DragedClip
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DImageThumbnailCPEvents_DragedClipEventHandler DragedClip;
     }
     
     /// <summary>
@@ -501,5 +549,15 @@ namespace IMAGETHUMBNAILCPLib {
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void AboutBox();
+    }
+
+    /// <summary>
+    /// The control's coclass interface: the dispatch interface and the .NET events of its event
+    /// source together; `new ImageThumbnailCP()` creates ImageThumbnailCPClass.
+    /// </summary>
+    [ComImport()]
+    [Guid("B2B0B574-8D86-457C-A12A-5706E1FEB597")]
+    [CoClass(typeof(ImageThumbnailCPClass))]
+    public interface ImageThumbnailCP : _DImageThumbnailCP, _DImageThumbnailCPEvents_Event {
     }
 }

@@ -199,4 +199,38 @@ namespace IMAGETHUMBNAILCPLib
 
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DImageThumbnailCPEvents_DragedClipEventHandler();
+
+    /// <summary>
+    /// The .NET side of the control's event source: one event for each method of
+    /// _DImageThumbnailCPEvents. The runtime serves it through _DImageThumbnailCPEvents_EventProvider,
+    /// which advises a _DImageThumbnailCPEvents_SinkHelper for each handler added.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DImageThumbnailCPEvents), typeof(_DImageThumbnailCPEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _DImageThumbnailCPEvents_Event
+    {
+        event _DImageThumbnailCPEvents_OnDropFilesEventHandler OnDropFiles;
+
+        event _DImageThumbnailCPEvents_KeyDownEventHandler KeyDown;
+
+        event _DImageThumbnailCPEvents_KeyUpEventHandler KeyUp;
+
+        event _DImageThumbnailCPEvents_ThumbnailVScrollEventHandler ThumbnailVScroll;
+
+        event _DImageThumbnailCPEvents_ThumbnailHScrollEventHandler ThumbnailHScroll;
+
+        event _DImageThumbnailCPEvents_ClickEventHandler Click;
+
+        event _DImageThumbnailCPEvents_DblClickEventHandler DblClick;
+
+        event _DImageThumbnailCPEvents_RightClickEventHandler RightClick;
+
+        event _DImageThumbnailCPEvents_ThumbnailClickEventHandler ThumbnailClick;
+
+        event _DImageThumbnailCPEvents_RightPressEventHandler RightPress;
+
+        event _DImageThumbnailCPEvents_LeftPressEventHandler LeftPress;
+
+        event _DImageThumbnailCPEvents_DragedClipEventHandler DragedClip;
+    }
 }
