@@ -259,4 +259,58 @@ public class ThumbnailControlTests : IDisposable
         Assert.Equal(3, ax.CurrentVisibleFirstClipIndex());
         Assert.Equal(2, ax.CurrentVisibleClipCount());
     }
+
+    [Fact]
+    public void MouseAndDropEventsNameTheClip()
+    {
+        ax.AddClip(Image("a.png"), "a");
+        ax.AddClip(Pdf(), "doc");
+        List<string> events = new List<string>();
+        ax.LeftPress += (sender, e) => events.Add("LeftPress " + e.iClipIndex);
+        ax.RightPress += (sender, e) => events.Add("RightPress " + e.iClipIndex);
+        ax.ThumbnailClick += (sender, e) => events.Add("ThumbnailClick " + e.iClipIndex);
+        ax.ClickEvent += (sender, e) => events.Add("Click " + e.iClipIndex + " " + Path.GetFileName(e.strFilePath) + " " + e.iPageNo);
+        ax.RightClick += (sender, e) => events.Add("RightClick " + e.iClipIndex);
+        ax.DblClick += (sender, e) => events.Add("DblClick " + e.iClipIndex + " " + e.iPageNo);
+        ax.DragedClip += (sender, e) => events.Add("DragedClip");
+        ax.OnDropFiles += (sender, e) => events.Add("OnDropFiles " + e.iFileCount);
+
+        // The second page of the PDF is the third cell: x 200 to 300 in the first row.
+        Send("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 250, 50, 0));
+        Send("OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 250, 50, 0));
+        Send("OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 50, 200, 0));
+        Send("OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 50, 50, 0));
+        Send("OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 50, 50, 0));
+        Send("OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 150, 50, 0));
+        Send("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0));
+        Send("OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 52, 51, 0));
+        Send("OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 80, 50, 0));
+        Send("OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 90, 50, 0));
+        DataObject files = new DataObject(DataFormats.FileDrop, new[] { Image("b.png"), Image("c.png") });
+        Send("OnDragDrop", new DragEventArgs(files, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+
+        Assert.Equal(new[] { "LeftPress 2", "ThumbnailClick 2", "Click 2 doc.pdf 2", "Click -1  0", "RightPress 0", "RightClick 0", "DblClick 1 1", "LeftPress 0", "DragedClip", "OnDropFiles 2" }, events);
+        Assert.Equal(2, ax.GetCurSel());
+        Assert.Equal(5, Clips().Count);
+    }
+
+    [Fact]
+    public void KeyDownHandlerDecidesWhatTheControlDoes()
+    {
+        ax.AddClip(Image("a.png"), "a");
+        ax.SelectClip(0);
+        List<string> keys = new List<string>();
+        _DImageThumbnailCPEvents_KeyDownEventHandler cancelDelete = (sender, e) => { keys.Add("down " + e.keyCode + " " + e.shift); e.keyCode = 0; };
+        ax.KeyDownEvent += cancelDelete;
+        ax.KeyUpEvent += (sender, e) => keys.Add("up " + e.keyCode);
+
+        Send("OnKeyDown", new KeyEventArgs(Keys.Delete | Keys.Shift));
+        Send("OnKeyUp", new KeyEventArgs(Keys.Delete));
+        Assert.Equal(new[] { "down 46 1", "up 46" }, keys);
+        Assert.Single(Clips());
+
+        ax.KeyDownEvent -= cancelDelete;
+        Send("OnKeyDown", new KeyEventArgs(Keys.Delete));
+        Assert.Empty(Clips());
+    }
 }
