@@ -251,8 +251,15 @@ namespace IMAGETHUMBNAILCPLib
         /// </summary>
         private int Scroll(short iSBCode, int line, int page)
         {
-            int[] moves = { -line, line, -page, page };
-            first = iSBCode >= 0 && iSBCode < moves.Length ? First + moves[iSBCode] : iSBCode == 6 ? 0 : iSBCode == 7 ? int.MaxValue : first;
+            switch (iSBCode)
+            {
+                case 0: first = First - line; break;
+                case 1: first = First + line; break;
+                case 2: first = First - page; break;
+                case 3: first = First + page; break;
+                case 6: first = 0; break;
+                case 7: first = int.MaxValue; break;
+            }
             first = First;
             Invalidate();
             return first;
