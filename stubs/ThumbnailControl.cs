@@ -315,7 +315,8 @@ namespace IMAGETHUMBNAILCPLib
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            for (int index = First; index < First + CurrentVisibleClipCount(); index++)
+            int last = First + CurrentVisibleClipCount();
+            for (int index = First; index < last; index++)
             {
                 Clip clip = clips[index];
                 Rectangle cell = CellBounds(index);
@@ -433,13 +434,18 @@ namespace IMAGETHUMBNAILCPLib
         }
 
         /// <summary>
+        /// The modifier keys as the control's events pass them: Shift 1, Ctrl 2, Alt 4.
+        /// </summary>
+        private static short Shift(KeyEventArgs e) => (short)((int)e.Modifiers >> 16);
+
+        /// <summary>
         /// Sends KeyDown with the key code by reference, then acts on the code that comes back:
         /// Delete deletes the selected clips.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            short keyCode = (short)e.KeyCode, shift = (short)((int)e.Modifiers >> 16);
+            short keyCode = (short)e.KeyCode, shift = Shift(e);
             Raise(sink => sink.KeyDown(ref keyCode, shift));
             if (keyCode == (short)Keys.Delete)
             {
@@ -450,7 +456,7 @@ namespace IMAGETHUMBNAILCPLib
         protected override void OnKeyUp(KeyEventArgs e)
         {
             base.OnKeyUp(e);
-            short keyCode = (short)e.KeyCode, shift = (short)((int)e.Modifiers >> 16);
+            short keyCode = (short)e.KeyCode, shift = Shift(e);
             Raise(sink => sink.KeyUp(ref keyCode, shift));
         }
 

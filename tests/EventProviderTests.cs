@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using IMAGETHUMBNAILCPLib;
 using Xunit;
@@ -28,11 +27,10 @@ public class EventProviderTests
             ax.AddClip(typeof(EventProviderTests).Assembly.Location, "tests");
             ax.SelectClip(0);
 
-            MethodInfo onMouseClick = control.GetType().GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            onMouseClick.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0) });
-            control.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(Keys.Delete) });
+            ThumbnailControlTests.Send(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0));
+            ThumbnailControlTests.Send(control, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             provider.Click -= click;
-            onMouseClick.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0) });
+            ThumbnailControlTests.Send(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0));
 
             Assert.Equal(new[] { "Click 0 1", "KeyDown 46" }, calls);
             Assert.Equal(1, ax.GetTotalClipSelected());

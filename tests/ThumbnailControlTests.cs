@@ -73,9 +73,13 @@ public class ThumbnailControlTests : IDisposable
         return clips;
     }
 
-    private void Send(string handler, EventArgs e)
+    private void Send(string handler, EventArgs e) => Send(ax.GetOcx(), handler, e);
+
+    /// <summary>
+    /// Calls one of the control stand-in's own input handlers, such as OnMouseClick.
+    /// </summary>
+    internal static void Send(object control, string handler, EventArgs e)
     {
-        object control = ax.GetOcx();
         control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
     }
 
