@@ -26,8 +26,8 @@ namespace IMAGETHUMBNAILCPLib
         public _DImageThumbnailCPEvents_LeftPressEventHandler m_LeftPressDelegate;
         public _DImageThumbnailCPEvents_DragedClipEventHandler m_DragedClipDelegate;
         /// <summary>
-        /// Connection cookie, 0 until set; presumably the value used to disconnect this sink from
-        /// the control's connection point, so it must be kept while the sink is attached.
+        /// Connection cookie, 0 until set; the value used to disconnect this sink from the
+        /// control's connection point, so it must be kept while the sink is attached.
         /// </summary>
         public int m_dwCookie;
 
@@ -65,80 +65,80 @@ namespace IMAGETHUMBNAILCPLib
         }
 
         /// <summary>
-        /// position and extent are forwarded unchanged; no range check is made here.
+        /// iSBCode and iSBPos are forwarded unchanged; no range check is made here.
         /// </summary>
-        public void ThumbnailVScroll (int position, int extent)
+        public void ThumbnailVScroll (int iSBCode, int iSBPos)
         {
             if (m_ThumbnailVScrollDelegate != null)
             {
-                m_ThumbnailVScrollDelegate(position, extent);
+                m_ThumbnailVScrollDelegate(iSBCode, iSBPos);
                 return;
             }
         }
 
-        public void ThumbnailHScroll (int position, int extent)
+        public void ThumbnailHScroll (int iSBCode, int iSBPos)
         {
             if (m_ThumbnailHScrollDelegate != null)
             {
-                m_ThumbnailHScrollDelegate(position, extent);
+                m_ThumbnailHScrollDelegate(iSBCode, iSBPos);
                 return;
             }
         }
 
         /// <summary>
-        /// index and fileName are passed to the handler exactly as the control supplies them, with
-        /// no null or range check.
+        /// iClipIndex and strFilePath are passed to the handler exactly as the control supplies
+        /// them, with no null or range check.
         /// </summary>
-        public void Click (short index, string fileName, short shift)
+        public void Click (short iClipIndex, string strFilePath, short iPageNo)
         {
             if (m_ClickDelegate != null)
             {
-                m_ClickDelegate(index, fileName, shift);
+                m_ClickDelegate(iClipIndex, strFilePath, iPageNo);
                 return;
             }
         }
 
-        public void DblClick (short index, string fileName, short shift)
+        public void DblClick (short iClipIndex, string strFilePath, short iPageNo)
         {
             if (m_DblClickDelegate != null)
             {
-                m_DblClickDelegate(index, fileName, shift);
+                m_DblClickDelegate(iClipIndex, strFilePath, iPageNo);
                 return;
             }
         }
 
-        public void RightClick (short index, string fileName, short shift)
+        public void RightClick (short iClipIndex, string strFilePath, short iPageNo)
         {
             if (m_RightClickDelegate != null)
             {
-                m_RightClickDelegate(index, fileName, shift);
+                m_RightClickDelegate(iClipIndex, strFilePath, iPageNo);
                 return;
             }
         }
 
-        public void ThumbnailClick (short index, string fileName, short shift)
+        public void ThumbnailClick (short iClipIndex, string strFilePath, short iPageNo)
         {
             if (m_ThumbnailClickDelegate != null)
             {
-                m_ThumbnailClickDelegate(index, fileName, shift);
+                m_ThumbnailClickDelegate(iClipIndex, strFilePath, iPageNo);
                 return;
             }
         }
 
-        public void RightPress (short index, string fileName, short shift)
+        public void RightPress (short iClipIndex, string strFilePath, short iPageNo)
         {
             if (m_RightPressDelegate != null)
             {
-                m_RightPressDelegate(index, fileName, shift);
+                m_RightPressDelegate(iClipIndex, strFilePath, iPageNo);
                 return;
             }
         }
 
-        public void LeftPress (short index, string fileName, short shift)
+        public void LeftPress (short iClipIndex, string strFilePath, short iPageNo)
         {
             if (m_LeftPressDelegate != null)
             {
-                m_LeftPressDelegate(index, fileName, shift);
+                m_LeftPressDelegate(iClipIndex, strFilePath, iPageNo);
                 return;
             }
         }
