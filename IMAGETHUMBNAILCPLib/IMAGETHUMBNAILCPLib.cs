@@ -303,7 +303,7 @@ namespace IMAGETHUMBNAILCPLib {
     /// order here does not matter but each DispId must stay paired with its signature.
     /// </summary>
     [ComImport()]
-    [TypeLibType(4112)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("B2B0B574-8D86-457C-A12A-5706E1FEB597")]
     public interface _DImageThumbnailCP {
