@@ -38,7 +38,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_OnDropFilesDelegate != null)
             {
                 m_OnDropFilesDelegate(count);
-                return;
             }
         }
 
@@ -51,7 +50,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_KeyDownDelegate != null)
             {
                 m_KeyDownDelegate(ref keyCode, shift);
-                return;
             }
         }
 
@@ -60,7 +58,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_KeyUpDelegate != null)
             {
                 m_KeyUpDelegate(ref keyCode, shift);
-                return;
             }
         }
 
@@ -72,7 +69,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_ThumbnailVScrollDelegate != null)
             {
                 m_ThumbnailVScrollDelegate(iSBCode, iSBPos);
-                return;
             }
         }
 
@@ -81,7 +77,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_ThumbnailHScrollDelegate != null)
             {
                 m_ThumbnailHScrollDelegate(iSBCode, iSBPos);
-                return;
             }
         }
 
@@ -94,7 +89,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_ClickDelegate != null)
             {
                 m_ClickDelegate(iClipIndex, strFilePath, iPageNo);
-                return;
             }
         }
 
@@ -103,7 +97,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_DblClickDelegate != null)
             {
                 m_DblClickDelegate(iClipIndex, strFilePath, iPageNo);
-                return;
             }
         }
 
@@ -112,7 +105,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_RightClickDelegate != null)
             {
                 m_RightClickDelegate(iClipIndex, strFilePath, iPageNo);
-                return;
             }
         }
 
@@ -121,7 +113,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_ThumbnailClickDelegate != null)
             {
                 m_ThumbnailClickDelegate(iClipIndex, strFilePath, iPageNo);
-                return;
             }
         }
 
@@ -130,7 +121,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_RightPressDelegate != null)
             {
                 m_RightPressDelegate(iClipIndex, strFilePath, iPageNo);
-                return;
             }
         }
 
@@ -139,7 +129,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_LeftPressDelegate != null)
             {
                 m_LeftPressDelegate(iClipIndex, strFilePath, iPageNo);
-                return;
             }
         }
 
@@ -148,7 +137,6 @@ namespace IMAGETHUMBNAILCPLib
             if (m_DragedClipDelegate != null)
             {
                 m_DragedClipDelegate();
-                return;
             }
         }
 
