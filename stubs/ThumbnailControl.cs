@@ -246,19 +246,19 @@ namespace IMAGETHUMBNAILCPLib
         public int CurrentVisibleClipCount() => Math.Max(0, Math.Min(Columns * Rows, clips.Count - First));
 
         /// <summary>
-        /// Moves the first visible clip by a line or a page (SB_LINEUP 0, SB_LINEDOWN 1, SB_PAGEUP 2,
-        /// SB_PAGEDOWN 3), or to the top (SB_TOP 6) or bottom (SB_BOTTOM 7); returns the new first.
+        /// Moves the first visible clip by a line or a page, or to the top or bottom, by a scroll-bar
+        /// code (SB_LINEUP and the rest, which ScrollEventType numbers alike); returns the new first.
         /// </summary>
         private int Scroll(short iSBCode, int line, int page)
         {
-            switch (iSBCode)
+            switch ((ScrollEventType)iSBCode)
             {
-                case 0: first = First - line; break;
-                case 1: first = First + line; break;
-                case 2: first = First - page; break;
-                case 3: first = First + page; break;
-                case 6: first = 0; break;
-                case 7: first = int.MaxValue; break;
+                case ScrollEventType.SmallDecrement: first = First - line; break;
+                case ScrollEventType.SmallIncrement: first = First + line; break;
+                case ScrollEventType.LargeDecrement: first = First - page; break;
+                case ScrollEventType.LargeIncrement: first = First + page; break;
+                case ScrollEventType.First: first = 0; break;
+                case ScrollEventType.Last: first = int.MaxValue; break;
             }
             first = First;
             Invalidate();
@@ -413,7 +413,7 @@ namespace IMAGETHUMBNAILCPLib
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            VScroll((short)(e.Delta > 0 ? 0 : 1));
+            VScroll((short)(e.Delta > 0 ? ScrollEventType.SmallDecrement : ScrollEventType.SmallIncrement));
         }
 
         protected override void OnDragEnter(DragEventArgs e)
